@@ -1,13 +1,9 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
-
-using System.Runtime.CompilerServices;
-using System.Security.Cryptography;
 
 namespace syntax
 {
