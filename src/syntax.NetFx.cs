@@ -41,8 +41,8 @@ namespace syntax
 						IPInterfaceProperties props = ni.GetIPProperties();
 						// Only adapters with at least one gateway qualify; the gateway value
 						// itself is not used.
-						GatewayIPAddressInformation addr = props.GatewayAddresses.FirstOrDefault();
-						if (addr != null)
+						GatewayIPAddressInformation gateway = props.GatewayAddresses.FirstOrDefault();
+						if (gateway != null)
 						{
 							foreach (var ip in props.UnicastAddresses)
 							{
